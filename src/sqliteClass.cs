@@ -14,7 +14,7 @@ namespace RALDETRO
         {
             if (File.Exists(Directory.GetCurrentDirectory() + "\\config.db"))
             {
-                cnn = new SQLiteConnection("Data Source=config.db;Version=3;New=False;Compress=false;");
+                cnn = new SQLiteConnection("Data Source=config.db;Version=3;New=False;Compress=false;Foreign Keys=False;");
                 cnn.Open();
             }
             else
@@ -26,7 +26,7 @@ namespace RALDETRO
         public static void dbCreate()
         {
             SQLiteConnection.CreateFile("config.db");
-            cnn = new SQLiteConnection("Data Source=config.db;Version=3;New=False;Compress=false;");
+            cnn = new SQLiteConnection("Data Source=config.db;Version=3;New=False;Compress=false;Foreign Keys=False;");
             cnn.Open();
         }
         public static void dbcreateTable()
