@@ -84,10 +84,10 @@ namespace RALDETRO
 		public string result_code { get; set; }
 		public string result_message { get; set; }
 		/// <summary>
-		/// This is the only DateTime in these models and it is not nullable. With Newtonsoft.Json,
-		/// a JSON null here throws instead of deserializing.
+		/// This is the only DateTime in these models. It is nullable, since a settlement that is
+		/// not confirmed yet carries a JSON null here.
 		/// </summary>
-		public DateTime result_transaction_datetime { get; set; }
+		public DateTime? result_transaction_datetime { get; set; }
 		public string result_transaction_no { get; set; }
 		public string tpa_id { get; set; }
 	}

@@ -93,8 +93,12 @@ namespace RALDETRO
                     int intAmount = 0;
                     double dblAmount = 0;
                     int newService = 0;
-                    // Throws if the box does not hold a whole number.
-                    newService = int.Parse(serviceChargeBox.Text);
+                    // The charge must be a whole number. Otherwise nothing is saved and the dialog
+                    // stays open.
+                    if (!int.TryParse(serviceChargeBox.Text, out newService))
+                    {
+                        return;
+                    }
                     // New total = first sell order amount + new charge. For example, amount "500"
                     // with charge 50 gives "550", and amount "499.5" gives "549.5".
                     if (int.TryParse(mainForm.globalOrder.sell_orders[0].amount, out intAmount))
