@@ -35,6 +35,7 @@ namespace RALDETRO
             if (sqliteClass.dbReaduserAccount().Count == 0) {
                 addUser child = new addUser(0, "");
                 child.ShowDialog();
+                child.Dispose();
             }
         }
 

@@ -58,12 +58,14 @@ namespace RALDETRO
         {
             manageSettings child = new manageSettings();
             child.ShowDialog();
+            child.Dispose();
         }
 
         private void marginsBtn_Click(object sender, EventArgs e)
         {
             manageMargins child = new manageMargins();
             child.ShowDialog();
+            child.Dispose();
         }
 
         private void servicechargeBtn_Click(object sender, EventArgs e)
@@ -74,6 +76,7 @@ namespace RALDETRO
                 if (child.ShowDialog() == DialogResult.OK) {
                     populateHistory();
                 }
+                child.Dispose();
             }
         }
 

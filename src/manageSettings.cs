@@ -26,6 +26,7 @@ namespace RALDETRO
         {
             manageUsers child = new manageUsers();
             child.ShowDialog();
+            child.Dispose();
         }
 
         private void manageservicechargeBtn_Click(object sender, EventArgs e)
@@ -33,6 +34,7 @@ namespace RALDETRO
             // Code 0 opens the dialog in default-charge mode.
             manageServiceCharge child = new manageServiceCharge(0, "");
             child.ShowDialog();
+            child.Dispose();
         }
 
         [DllImport("kernel32.dll", EntryPoint = "SetProcessWorkingSetSize")]

@@ -45,6 +45,7 @@ namespace RALDETRO
             {
                 populateUserList();
             }
+            f.Dispose();
         }
 
         private void edituserBtn_Click(object sender, EventArgs e)
@@ -57,6 +58,7 @@ namespace RALDETRO
                 {
                     populateUserList();
                 }
+                f.Dispose();
             }
         }
 
