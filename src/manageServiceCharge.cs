@@ -75,10 +75,10 @@ namespace RALDETRO
                     // the dialog stays open.
                     if (int.TryParse(serviceStr, out convertedResult))
                     {
-                        // Saved with a timestamp and the current cashier. The in-memory charge and
+                        // Saved with a sortable timestamp and the current cashier. The in-memory charge and
                         // the label on the main form are updated too, so the main screen shows the
                         // new value without reloading.
-                        sqliteClass.dbAddServiceCharge(serviceChargeBox.Text, DateTime.Now.ToString(), mainForm.currentCashier);
+                        sqliteClass.dbAddServiceCharge(serviceChargeBox.Text, DateTime.Now.ToString("s"), mainForm.currentCashier);
                         mainForm.serviceCharge = convertedResult;
                         mainForm.serviceLabelStatic.Text = serviceChargeBox.Text + " PHP";
                         this.DialogResult = System.Windows.Forms.DialogResult.OK;

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Web;
 using System.Windows.Forms;
@@ -58,6 +59,10 @@ namespace RALDETRO.Tests
             again.Show();
             Assert.Equal("25", Find<TextBox>(again, "serviceChargeBox").Text);
             again.Close();
+
+            // A charge set earlier must not come before the one set now.
+            sqliteClass.dbAddServiceCharge("10", DateTime.Now.AddDays(-20).ToString("s"), "Ana Cruz");
+            Assert.Equal("25", sqliteClass.dbReadServiceCharge()[0].service_charges_value);
         }
 
         [Fact]
