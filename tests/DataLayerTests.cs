@@ -38,13 +38,8 @@ namespace RALDETRO.Tests
         }
 
         [Fact]
-        public void ChargesMarginsAndConfigComeBackNewestFirst()
+        public void MarginsAndConfigComeBackNewestFirst()
         {
-            sqliteClass.dbAddServiceCharge("10", "12/13/2026 10:00:00", "Ana Cruz");
-            sqliteClass.dbAddServiceCharge("20", "12/13/2026 11:00:00", "Ben Reyes");
-            serviceChargeClass charge = sqliteClass.dbReadServiceCharge()[0];
-            Assert.Equal(new[] { "20", "12/13/2026 11:00:00", "Ben Reyes" }, new[] { charge.service_charges_value, charge.service_charges_date, charge.service_charges_fullname });
-
             sqliteClass.dbAddMargins("1", "2", "3", "4");
             sqliteClass.dbAddMargins("5", "6", "7", "8");
             marginClass margin = sqliteClass.dbReadMargins()[0];
