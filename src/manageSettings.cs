@@ -22,7 +22,7 @@ namespace RALDETRO
             InitializeComponent();
         }
 
-        private void buttonX1_Click(object sender, EventArgs e)
+        private void manageusersBtn_Click(object sender, EventArgs e)
         {
             manageUsers child = new manageUsers();
             child.ShowDialog();
@@ -98,7 +98,7 @@ namespace RALDETRO
             manageusersBtn.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             manageusersBtn.TabIndex = 0;
             manageusersBtn.Text = "MANAGE USERS";
-            manageusersBtn.Click += buttonX1_Click;
+            manageusersBtn.Click += manageusersBtn_Click;
             manageservicechargeBtn.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             manageservicechargeBtn.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             manageservicechargeBtn.Image = ((System.Drawing.Image)(resources.GetObject("manageservicechargeBtn.Image")));
