@@ -38,10 +38,9 @@ namespace RALDETRO
 
         private void populateValues()
         {
-            int code = myCode;
-            if (code != 0)
+            if (myCode != 0)
             {
-                if (code != 1)
+                if (myCode != 1)
                 {
                     return;
                 }
@@ -66,14 +65,12 @@ namespace RALDETRO
         {
             if (serviceChargeBox.Text != "")
             {
-                int code = myCode;
-                if (code == 0)
+                if (myCode == 0)
                 {
-                    string serviceStr = serviceChargeBox.Text.ToString();
                     int convertedResult = 0;
                     // The default charge must be a whole number. Otherwise nothing is saved and
                     // the dialog stays open.
-                    if (int.TryParse(serviceStr, out convertedResult))
+                    if (int.TryParse(serviceChargeBox.Text, out convertedResult))
                     {
                         // Saved with a sortable timestamp and the current cashier. The in-memory charge and
                         // the label on the main form are updated too, so the main screen shows the
@@ -84,7 +81,7 @@ namespace RALDETRO
                         this.DialogResult = System.Windows.Forms.DialogResult.OK;
                     }
                 }
-                else if (code == 1)
+                else if (myCode == 1)
                 {
                     // The order is read again here instead of reusing the copy loaded in
                     // populateValues.
@@ -103,7 +100,7 @@ namespace RALDETRO
                     // with charge 50 gives "550", and amount "499.5" gives "549.5".
                     if (int.TryParse(mainForm.globalOrder.sell_orders[0].amount, out intAmount))
                     {
-                        sqliteClass.dbUpdateOrderHistory(myRefId, serviceChargeBox.Text, ((int)(intAmount + newService)).ToString());
+                        sqliteClass.dbUpdateOrderHistory(myRefId, serviceChargeBox.Text, (intAmount + newService).ToString());
                     }
                     else
                     {
