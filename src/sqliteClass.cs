@@ -416,17 +416,16 @@ namespace RALDETRO
                 DataTable dt = new DataTable();
                 ad = new SQLiteDataAdapter(cmd);
                 ad.Fill(dt);
-                int i = 0;
                 if (dt.Rows.Count > 0)
                 {
 
                     userAccountClass UserAccountClass = new userAccountClass();
-                    UserAccountClass.user_accounts_id = dt.Rows[i][0].ToString();
-                    UserAccountClass.user_accounts_fname = dt.Rows[i][1].ToString();
-                    UserAccountClass.user_accounts_mname = dt.Rows[i][2].ToString();
-                    UserAccountClass.user_accounts_lname = dt.Rows[i][3].ToString();
-                    UserAccountClass.user_accounts_username = dt.Rows[i][4].ToString();
-                    UserAccountClass.user_accounts_password = dt.Rows[i][5].ToString();
+                    UserAccountClass.user_accounts_id = dt.Rows[0][0].ToString();
+                    UserAccountClass.user_accounts_fname = dt.Rows[0][1].ToString();
+                    UserAccountClass.user_accounts_mname = dt.Rows[0][2].ToString();
+                    UserAccountClass.user_accounts_lname = dt.Rows[0][3].ToString();
+                    UserAccountClass.user_accounts_username = dt.Rows[0][4].ToString();
+                    UserAccountClass.user_accounts_password = dt.Rows[0][5].ToString();
                     userAccount = UserAccountClass;
                     return true;
                 }
