@@ -36,12 +36,12 @@ namespace RALDETRO
         private void ManageMargins_Shown(object sender, EventArgs e)
         {
             // Only the first stored margin row is shown. With no rows, the boxes stay blank.
-            List<marginClass> paperLists = sqliteClass.dbReadMargins();
-            if (paperLists.Count > 0) {
-                leftBox.Text = paperLists[0].left;
-                rightBox.Text = paperLists[0].right;
-                topBox.Text = paperLists[0].top;
-                bottomBox.Text = paperLists[0].bottom;
+            List<marginClass> margins = sqliteClass.dbReadMargins();
+            if (margins.Count > 0) {
+                leftBox.Text = margins[0].left;
+                rightBox.Text = margins[0].right;
+                topBox.Text = margins[0].top;
+                bottomBox.Text = margins[0].bottom;
             }
         }
 
